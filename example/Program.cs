@@ -11,6 +11,7 @@ Touch(moreGames.MoreGames);
 Touch(ui.RateGame);
 Touch(ui.OpenSpermTunnel);
 Touch(() => ui.LoadLevel("Game"));
+Console.WriteLine("Play: " + Application.loadedLevelName);
 Steer(player.TurningLeft, player.StopTurningLeft);
 Steer(player.TurningRight, player.StopTurningRight);
 foreach (DNA d in dna) Enter(d.gameObject);
