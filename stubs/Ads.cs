@@ -18,7 +18,6 @@ namespace admob {
 		public event Action<string, string> interstitialEventHandler;
 		public static Admob Instance() { return instance; }
 		public void showInterstitial() { Console.WriteLine("AdMob interstitial shown"); }
-
 		public void initAdmob(string bannerID, string interstitialID) { interstitialEventHandler?.Invoke(AdmobEvent.onAdLoaded, interstitialID); }
 	}
 }

@@ -118,7 +118,7 @@ namespace UnityEngine {
 		public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
 		public static Vector3 right { get { return new Vector3(1, 0, 0); } }
 		public float magnitude { get { return MathF.Sqrt(x * x + y * y + z * z); } }
-		public Vector3 normalized { get { return new Vector3(x / magnitude, y / magnitude, z / magnitude); } }
+		public Vector3 normalized { get { float m = magnitude; return new Vector3(x / m, y / m, z / m); } }
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) { return a + (b + a * -1) * Math.Clamp(t, 0, 1); }
