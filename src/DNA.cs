@@ -18,7 +18,7 @@ public class DNA : MonoBehaviour {
 			other.SendMessage("ScoreUpdate", scoreAdd);
 			// Destroy waits until frame end, so this position is still valid for the effect below.
 			Destroy(gameObject);
-			GameObject clone = Instantiate(effect, transform.position, transform.rotation) as GameObject;
+			Instantiate(effect, transform.position, transform.rotation);
 
 		}
 	}

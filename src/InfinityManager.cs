@@ -23,7 +23,7 @@ public class InfinityManager : MonoBehaviour {
 			// Floor and trigger both step 60 along z; the first floor spawns at z -60.
 			z += 60;
 			zObject += 60f;
-			GameObject cloneFloor = Instantiate(environ, new Vector3(-9, 1, z), transform.rotation) as GameObject;
+			Instantiate(environ, new Vector3(-9, 1, z), transform.rotation);
 			gameObject.transform.position = new Vector3(-8, 2, zObject);
 		}
 	}
