@@ -81,8 +81,7 @@ public class SpermMotor : MonoBehaviour {
 	
 	public void ScoreUpdate(int addScore){
 		score += addScore;
-		string scoreString = score.ToString();
-		scoreCounter.text = scoreString;
+		scoreCounter.text = score.ToString();
 	}
 	
 	
@@ -91,8 +90,7 @@ public class SpermMotor : MonoBehaviour {
 		// Destroy is deferred to frame end, so the lines below still run.
 		Destroy(gameObject);
 		deathScreen.SetActive(true);
-		string scoreString = score.ToString();
-		scoreCounterDeath.text = scoreString;
+		scoreCounterDeath.text = score.ToString();
 		
 		if(topScore < score){
 			PlayerPrefs.SetInt(topScorePrefs, score);
@@ -112,8 +110,7 @@ public class SpermMotor : MonoBehaviour {
 	
 	public void Win(){
 		finishScreen.SetActive(true);
-		string scoreString = score.ToString();
-		scoreCounterWin.text = scoreString;
+		scoreCounterWin.text = score.ToString();
 	}
 	
 }

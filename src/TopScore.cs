@@ -8,10 +8,7 @@ public class TopScore : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Shows 0 when nothing has been saved under this key.
-		int top = PlayerPrefs.GetInt(topScorePrefs);
-		string toptop = top.ToString();
-		
-		gameObject.GetComponent<Text>().text = toptop;
+		gameObject.GetComponent<Text>().text = PlayerPrefs.GetInt(topScorePrefs).ToString();
 	}
 	
 	// Update is called once per frame
